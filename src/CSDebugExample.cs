@@ -86,20 +86,19 @@ namespace WindowsApplication1
 		
 		private void btnShow_Click(object sender, EventArgs e)
 		{
+			txtTemps.Clear();
 			for (int i = -60; i <= 120; i += 10)
 			{
 				int temp = FtoC(i);
-				// The text box is appended to and never cleared, so each click adds another 19
-				// lines.
 				txtTemps.Text = txtTemps.Text + i + " " + temp + "\r\n";
 			}
 		}
 
 		private int FtoC(int f)
 		{
-			// Integer division truncates toward zero, so 0°F gives -160 / 9 = -17, not -18.
+			// Rounded to the nearest degree, so 0°F gives -160 / 9.0 = -17.8, shown as -18.
 			// Multiplying by 5 before dividing by 9 keeps the factor from collapsing to 0.
-			int temp = ((f - 32) * 5 / 9);
+			int temp = (int)Math.Round((f - 32) * 5 / 9.0);
 			numberCalls++;
 			return temp;
 		}
